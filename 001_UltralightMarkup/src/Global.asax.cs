@@ -1,0 +1,15 @@
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace UltralightMarkup
+{
+    public partial class MvcApplication : System.Web.HttpApplication
+    {
+        protected void Application_Start()
+        {
+            AreaRegistration.RegisterAllAreas();
+
+            RegisterRoutes(RouteTable.Routes);
+        }
+    }
+}
