@@ -98,6 +98,28 @@ namespace UltralightMarkup.Tests
         }
 
         [TestMethod()]
+        public void TestUnformatted()
+        {
+            SubmitController target = new SubmitController();
+            FormCollection collection = new FormCollection();
+            collection.Add("comment", "[b]bold[/b] & <u>x</u>");
+
+            ViewResult result = target.Index(collection) as ViewResult;
+            Assert.AreEqual("[b]bold[/b] &amp; &lt;u&gt;x&lt;/u&gt;", result.ViewData["Unformatted"]);
+        }
+
+        [TestMethod()]
+        public void TestEmpty()
+        {
+            SubmitController target = new SubmitController();
+            FormCollection collection = new FormCollection();
+            collection.Add("comment", "");
+
+            ViewResult result = target.Index(collection) as ViewResult;
+            Assert.AreEqual("", result.ViewData["Formatted"]);
+        }
+
+        [TestMethod()]
         public void Benchmark()
         {
             System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
