@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
 namespace UltralightMarkup.Tests
@@ -24,6 +25,17 @@ namespace UltralightMarkup.Tests
             // outside it the input stays encoded.
             Assert.AreEqual("a<br>b &gt; <p><b>x</b></p> &lt;u&gt;",
                 transform.MakeHTML("[$code]a<br>b &gt; <p>[b]x[/b][/$code] <u>"));
+        }
+
+        [TestMethod()]
+        public void TestConcurrentRequests()
+        {
+            // Each request builds its own transformer on the one shared engine.
+            Parallel.For(0, 2000, i =>
+            {
+                Assert.AreEqual("<b><i>" + i + "</i></b><p>x</p>",
+                    new UltralightTransformer.Transform().MakeHTML("[b][i]" + i + "[/i][/b][$code]<p>x[/$code]"));
+            });
         }
     }
 }

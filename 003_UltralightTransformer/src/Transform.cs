@@ -8,9 +8,11 @@ namespace UltralightTransformer
     {
         /// <summary>
         /// The javascript engine is expensive to create, 
-        /// so we use a singleton.
+        /// so we use a singleton. It is not thread-safe, so it is
+        /// set up and called only under engineLock.
         /// </summary>
         private static ScriptEngine engine;
+        private static readonly object engineLock = new object();
 
         private static Regex CrLf;
         private static Regex Tab;
@@ -20,14 +22,17 @@ namespace UltralightTransformer
 
         public Transform()
         {
-            if (engine == null)
+            lock (engineLock)
             {
-                engine = new ScriptEngine();
-                // The script must load before the converter is built, and makeHtml must be global
-                // because MakeHTML calls it by name.
-                engine.Execute(JavascriptResource.ultralight_js);
-                engine.Execute("var converter = new Ultralight.converter;");
-                engine.Execute("var makeHtml = converter.makeHtml;");
+                if (engine == null)
+                {
+                    engine = new ScriptEngine();
+                    // The script must load before the converter is built, and makeHtml must be global
+                    // because MakeHTML calls it by name.
+                    engine.Execute(JavascriptResource.ultralight_js);
+                    engine.Execute("var converter = new Ultralight.converter;");
+                    engine.Execute("var makeHtml = converter.makeHtml;");
+                }
             }
 
             if (CrLf == null)
@@ -53,7 +58,10 @@ namespace UltralightTransformer
             text = CrLf.Replace(text, linefeed);
             text = Tab.Replace(text, fourspaces);
 
-            return engine.CallGlobalFunction<string>("makeHtml", text, true);
+            lock (engineLock)
+            {
+                return engine.CallGlobalFunction<string>("makeHtml", text, true);
+            }
         }
     }
 }
