@@ -37,19 +37,11 @@ namespace UltralightMarkup.Tests
         [TestMethod()]
         public void TestCode()
         {
-            // Each test builds a fresh controller and form so that no state carries over between
-            // tests.
             SubmitController target = new SubmitController();
             FormCollection collection = new FormCollection();
-            // The controller reads the markup from the "comment" form field; a different key would
-            // leave it without input.
             collection.Add("comment", TestResource.TestCode);
 
-            // A null return from Index or a non-ViewResult makes "as" yield null, so the next line
-            // throws NullReferenceException instead of failing the assertion cleanly.
             ViewResult result = target.Index(collection) as ViewResult;
-            // The expected string is compared exactly, so any whitespace or line-ending change in
-            // the resource file breaks this test.
             Assert.AreEqual(TestResource.TestCodeExpected, result.ViewData["Formatted"]);
         }
 
@@ -125,19 +117,13 @@ namespace UltralightMarkup.Tests
             System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
             stopWatch.Start();
 
-            // The transformer is called directly, so the benchmark times only markup conversion
-            // and leaves out controller and form handling.
             UltralightTransformer.Transform transform = new UltralightTransformer.Transform();
             for (int i = 0; i < 500; i++)
             {
-                // The result is discarded; the loop only drives 500 conversions of the long sample
-                // for timing.
                 string stuff = transform.MakeHTML(TestResource.TestAll);
             }
 
             stopWatch.Stop();
-            // Elapsed time is written to trace output and never asserted, so a slow run does not
-            // fail this test.
             System.Diagnostics.Trace.Write(stopWatch.ElapsedMilliseconds.ToString() + " ms");
         }
     }
